@@ -1,0 +1,268 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Gms.Ads;
+using Android.Gms.Ads.Reward;
+using Android.Provider;
+using Microsoft.AppCenter.Analytics;
+using Microsoft.AppCenter.Crashes;
+using Shared.Enums;
+using Shared.Interfaces;
+using Shared.Models;
+using Shared.Services;
+using SharedAndroid.Renderers;
+using static System.StringComparison;
+
+namespace SharedAndroid.Renderers
+{
+    /// <summary>
+    /// Exposes a shared rewarded-video instance as an interstitial; the task from
+    /// StartInterstitialAd yields true only when a reward was earned.
+    /// </summary>
+    public class InterstitialAdRenderer : Java.Lang.Object, IRewardedVideoAdListener, IInterstitialAd
+    {
+        private IRewardedVideoAd rewardedVideoAd;
+
+        private TaskCompletionSource<bool> tcs;
+        private AdRewardedTypeEnum currentInterstitialAdType = AdRewardedTypeEnum.InterstitialTrivia;
+
+        private bool earnedReward;
+        private bool triedMediumAds;
+        private bool triedAllAds;
+
+        public void InitializeInterstitialAd(AdRewardedTypeEnum adType)
+        {
+            currentInterstitialAdType = adType;
+
+            // The rewarded-video instance is shared app-wide, so the listener set here replaces
+            // any listener set on it earlier.
+            this.rewardedVideoAd = MobileAds.GetRewardedVideoAdInstance(Android.App.Application.Context);
+            this.rewardedVideoAd.RewardedVideoAdListener = this;
+
+            LoadInterstitialAd();
+        }
+
+        private void LoadInterstitialAd()
+        {
+            // Flags are reset before the IsLoaded check, unlike the other renderers, so even an
+            // already loaded ad clears the fallback state.
+            triedMediumAds = false;
+            triedAllAds = false;
+
+            if (!this.rewardedVideoAd.IsLoaded)
+            {
+                if (Debugger.IsAttached || AppSettings.AdTestMode || IsGooglePreLaunchTestEnvironment()) //THIS IS FOR TESTING ONLY!!
+                {
+                    this.rewardedVideoAd.LoadAd("ca-app-pub-3940256099942544/1033173712", new AdRequest.Builder().AddTestDevice("YOUR_TEST_DEVICE_ID").Build()); //THIS IS FOR TESTING ONLY!!
+                }
+                else
+                {
+                    LoadHighInterstitialAd();
+                }
+            }
+        }
+
+        private void LoadHighInterstitialAd()
+        {
+            if (!this.rewardedVideoAd.IsLoaded)
+            {
+                // Only InterstitialTrivia has a unit; any other type requests nothing, and no
+                // failure callback follows.
+                switch (currentInterstitialAdType)
+                {
+                    case AdRewardedTypeEnum.InterstitialTrivia:
+                        this.rewardedVideoAd.LoadAd("ca-app-pub-0000000000000000/INTERSTITIAL_TRIVIA_HIGH", new AdRequest.Builder().Build());
+                        break;
+                    default:
+                        break;
+                }
+            }
+        }
+
+        private void LoadMediumInterstitialAd()
+        {
+            // Flag is set before the IsLoaded check so the fallback still advances when the load
+            // is skipped.
+            triedMediumAds = true;
+
+            if (!this.rewardedVideoAd.IsLoaded)
+            {
+                switch (currentInterstitialAdType)
+                {
+                    case AdRewardedTypeEnum.InterstitialTrivia:
+                        this.rewardedVideoAd.LoadAd("ca-app-pub-0000000000000000/INTERSTITIAL_TRIVIA_MEDIUM", new AdRequest.Builder().Build());
+                        break;
+                    default:
+                        break;
+                }
+            }
+        }
+
+        private void LoadAllInterstitialAd()
+        {
+            triedAllAds = true;
+
+            if (!this.rewardedVideoAd.IsLoaded)
+            {
+                switch (currentInterstitialAdType)
+                {
+                    case AdRewardedTypeEnum.InterstitialTrivia:
+                        this.rewardedVideoAd.LoadAd("ca-app-pub-0000000000000000/INTERSTITIAL_TRIVIA_ALL", new AdRequest.Builder().Build());
+                        break;
+                    default:
+                        break;
+                }
+            }
+        }
+
+
+        //This is needed for testing in a pre-launch environment
+        public bool IsGooglePreLaunchTestEnvironment()
+        {
+            string isTest = Settings.Secure.GetString(Application.Context.ContentResolver, "firebase.test.lab");
+            return "true".Equals(isTest, StringComparison.OrdinalIgnoreCase);
+        }
+
+        public bool IsLoaded { get => this.rewardedVideoAd.IsLoaded; }
+
+        public Task<bool> StartInterstitialAd()
+        {
+            this.earnedReward = false;
+            // tcs is created only when an ad is ready; otherwise the previous task is returned, or
+            // null is dereferenced if no ad was ever shown.
+            if (this.rewardedVideoAd.IsLoaded)
+            {
+                tcs = new TaskCompletionSource<bool>();
+                this.rewardedVideoAd.Show();
+            }
+
+            //Wait for the ad to be completed
+            return tcs.Task;
+        }
+
+        public void OnRewarded(IRewardItem reward)
+        {
+            earnedReward = true;
+            int amount = reward.Amount;
+        }
+
+        /// <summary>
+        /// The reward callback comes before close, so earnedReward is already final here.
+        /// </summary>
+        public void OnRewardedVideoAdClosed()
+        {
+            if (this.earnedReward)
+            {
+                //Set the result back on the caller
+                tcs.SetResult(true);
+            }
+            else
+            {
+                tcs.SetResult(false);
+            }
+
+            // Preloads the next ad right after closing so the following Start call has one ready.
+            LoadInterstitialAd();
+        }
+
+        /// <summary>
+        /// Each failure requests the next tier; only when All has failed is the waiting caller
+        /// released with false and the error code sent to analytics.
+        /// </summary>
+        public void OnRewardedVideoAdFailedToLoad(int errorCode)
+        {
+            try
+            {
+                if (!triedMediumAds)
+                {
+                    LoadMediumInterstitialAd();
+                }
+                else if (!triedAllAds)
+                {
+                    LoadAllInterstitialAd();
+                }
+                else
+                {
+                    if (tcs != null && !tcs.Task.IsCompleted)
+                    {
+                        tcs.SetResult(false);
+                    }
+
+                    Dictionary<string, string> adProperties = new Dictionary<string, string>
+                {
+                    { "Error", errorCode.ToString() }
+                };
+
+                    Analytics.TrackEvent("Ad Failed To Load", adProperties);
+                }
+            }
+            catch (Exception e)
+            {
+                Crashes.TrackError(e);
+            }
+        }
+
+        public void OnRewardedVideoAdLeftApplication()
+        {
+        }
+
+        /// <summary>
+        /// Resets the fallback so the next round of failures starts again from Medium.
+        /// </summary>
+        public void OnRewardedVideoAdLoaded()
+        {
+            triedMediumAds = false;
+            triedAllAds = false;
+        }
+
+        public void OnRewardedVideoAdOpened()
+        {
+        }
+
+        public void OnRewardedVideoCompleted()
+        {
+        }
+
+        public void OnRewardedVideoStarted()
+        {
+        }
+
+        public Task<bool> StartInterstitialVideoAd()
+        {
+            throw new NotSupportedException();
+        }
+
+
+    }
+
+    /// <summary>
+    /// Forwards AdView load events to an AdBanner_Droid renderer for its tier fallback.
+    /// </summary>
+    public class MyBannerAdListener : AdListener
+    {
+        private AdBanner_Droid that;
+
+        public MyBannerAdListener(AdBanner_Droid t)
+        {
+            that = t;
+        }
+
+        public override void OnAdLoaded()
+        {
+            base.OnAdLoaded();
+            that.OnBannerAdLoaded();
+        }
+
+        public override void OnAdFailedToLoad(int p0)
+        {
+            base.OnAdFailedToLoad(p0);
+            that.OnBannerAdFailedToLoad(p0);
+        }
+
+        public override void OnAdClosed()
+        {
+        }
+    }
+}
