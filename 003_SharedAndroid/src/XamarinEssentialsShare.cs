@@ -5,6 +5,7 @@ using Shared.Models;
 using static Xamarin.Essentials.DeviceIdiom;
 using static Xamarin.Essentials.DevicePlatform;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SharedAndroid.XamarinEssentialsShare))]
 namespace SharedAndroid
 {
     /// <summary>

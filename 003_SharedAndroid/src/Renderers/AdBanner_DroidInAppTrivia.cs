@@ -1,8 +1,6 @@
 using Android.Content;
 using Android.Gms.Ads;
 using Android.Runtime;
-using Android.Util;
-using Android.Widget;
 using Shared.CustomControls;
 using Shared.Enums;
 using Shared.Models;
@@ -12,9 +10,7 @@ using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
-using AlertDialog = Android.App.AlertDialog;
 using AView = Android.Views.View;
-using Color = Android.Graphics.Color;
 
 [assembly: ExportRenderer(typeof(AdBannerTrivia), typeof(AdBanner_DroidInAppTrivia))]
 namespace SharedAndroid.Renderers

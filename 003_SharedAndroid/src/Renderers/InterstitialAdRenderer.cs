@@ -238,13 +238,13 @@ namespace SharedAndroid.Renderers
     }
 
     /// <summary>
-    /// Forwards AdView load events to an AdBanner_Droid renderer for its tier fallback.
+    /// Forwards AdView load events to an AdBanner_DroidInAppTrivia renderer for its tier fallback.
     /// </summary>
     public class MyBannerAdListener : AdListener
     {
-        private AdBanner_Droid that;
+        private AdBanner_DroidInAppTrivia that;
 
-        public MyBannerAdListener(AdBanner_Droid t)
+        public MyBannerAdListener(AdBanner_DroidInAppTrivia t)
         {
             that = t;
         }

@@ -1,5 +1,3 @@
-using Shared.Classes;
-using Shared.Controls;
 using Shared.Enums;
 using Shared.Models;
 using System;
@@ -56,6 +54,7 @@ namespace Shared.Pages.MainPage
             //WHEN ADDING NEW HAMBURGER MENU ITEMS
             //Map hamburger menu click event itemIDs to the hamburger menu tapped event
             MapHamburgerMenuItemActionsToDetailsPage();
+            FlyoutPage.BindingContext = new AppSettingsModel();
         }
 
         //-----------------------------------------------------------------------------------------------------

@@ -3,20 +3,15 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.Toolkit.Parsers.Rss;
 using Newtonsoft.Json;
-using Plugin.Media;
-using Plugin.Media.Abstractions;
 using Shared.Enums;
 using Shared.FirebaseModels;
 using Shared.Interfaces;
-using Shared.Localizations;
 using Shared.Models;
 using Shared.PopUpServiceFolder;
 using Shared.Services;
 using Shared.ViewModels;
 using Shared.ViewModels.Base;
-using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -198,14 +193,14 @@ namespace Shared.Pages.MainPage
                     {
                         hamburgerMenuItemsYouTube.MenuItemIsVisable = AppSettings.AppFeatureToggles.ShowGetAppForFreeYouTube;
                     }
-                    // When this condition holds, the last group of the menu is removed.
+                    // When none of the unlock items shows, the last group of the menu is removed.
                     // ItemsSource is a List<T>, which raises no change notifications, so it is set
                     // to null and then back to make the ListView rebind.
-                    if (((AppSettings.AppFeatureToggles.ShowGetAppForFreeBETA == false || hamburgerMenuItems == null || hamburgerMenuItems.MenuItemIsVisable == false)
+                    if ((AppSettings.AppFeatureToggles.ShowGetAppForFreeBETA == false || hamburgerMenuItems == null || hamburgerMenuItems.MenuItemIsVisable == false)
                         && (AppSettings.AppFeatureToggles.ShowGetAppForFreeSHARE == false || hamburgerMenuItemsShare == null || hamburgerMenuItemsShare.MenuItemIsVisable == false)
                         && (AppSettings.AppFeatureToggles.ShowGetAppForFreeInstagram == false || hamburgerMenuItemsInstagram == null || hamburgerMenuItemsInstagram.MenuItemIsVisable == false)
-                        && AppSettings.AppFeatureToggles.ShowGetAppForFreeYouTube == false)
-                        || hamburgerMenuItemsYouTube == null || hamburgerMenuItemsYouTube.MenuItemIsVisable == false)
+                        && (AppSettings.AppFeatureToggles.ShowGetAppForFreeYouTube == false
+                        || hamburgerMenuItemsYouTube == null || hamburgerMenuItemsYouTube.MenuItemIsVisable == false))
                     {
                         (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).Remove((HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault());
                         var _mMenuItemsLocalRefresh = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>);

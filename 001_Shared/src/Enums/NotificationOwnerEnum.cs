@@ -1,0 +1,7 @@
+namespace Shared.Enums
+{
+    public enum NotificationOwnerEnum
+    {
+        Both
+    }
+}

@@ -1,0 +1,17 @@
+using Shared.Enums;
+using Shared.ExtentionMethods;
+using Xamarin.Forms;
+
+namespace Shared.Pages
+{
+    /// <summary>
+    /// The feature-voting page the menu opens.
+    /// </summary>
+    public class VoteForNextFeaturePage : ContentPage
+    {
+        public VoteForNextFeaturePage()
+        {
+            Title = HambergerMenuEnum.VoteForNextFeature.Label();
+        }
+    }
+}
