@@ -261,6 +261,13 @@ namespace AndroidDevice
         /// <summary>Lets time pass on the phone, as a user waiting does.</summary>
         public void Wait(int ms) => Settle(ms);
 
+        /// <summary>Lets a span pass for the app's timers at once (they fire in due order); the wall clock stays.</summary>
+        public void Advance(TimeSpan span)
+        {
+            MainLooper.Advance(span);
+            Settle(0);
+        }
+
         private void Do(Action action)
         {
             OnMain(action);

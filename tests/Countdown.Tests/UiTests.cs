@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using AndroidDevice;
+using Shared.Enums;
 using Shared.Models;
 using Shared.Pages;
 using Shared.Pages.MainPage;
@@ -174,6 +175,35 @@ namespace Countdown.Tests
         }
 
         [Fact]
+        public void DatePickerShowsForAppsWithADateAndPickingOneRefreshesTheMainPage()
+        {
+            Phone phone = LaunchApp();
+            Assert.DoesNotContain("Vacation Date", MenuScreen(phone));
+            MainPageFlyoutDetail christmas = MainPage(phone);
+            Assert.Equal((12, 25, TimeSpan.Zero), phone.OnMain(() => (christmas.BridgedDatePicker.Date.Month, christmas.BridgedDatePicker.Date.Day, christmas.BridgedTimePicker.Time)));
+
+            // An app with a date of its own, its menu shown as App shows it.
+            phone.OnMain(() =>
+            {
+                AppSettings.CurrentAppNameEnum = AppNameEnum.VacationCountdown;
+                Application.Current.MainPage = new MainPageFlyout();
+            });
+            phone.Wait(1000);
+            phone.Menu();
+            Match picker = Regex.Match(phone.Screen(), @"Vacation Date & Time\s+\[(\d+)\] date ");
+            Assert.True(picker.Success, phone.Screen());
+            DateTime date = DateTime.Today.AddDays(100);
+            phone.Set(int.Parse(picker.Groups[1].Value), date.ToString("yyyy-MM-dd"));
+
+            Assert.Equal(date, AppSettings.DepartureDate);
+            string screen = phone.Screen();
+            Assert.DoesNotContain("-- menu --", screen);
+            Assert.Equal("100", phone.OnMain(() => MainPage(phone).FindByName<Label>("lblDaysToGo").Text));
+            Assert.Contains("99 Days", screen);
+            Assert.Matches(@"-- popup --\s+Sent Notifications", screen);
+        }
+
+        [Fact]
         public void RateUsPopupAnswersStoreContactOrLater()
         {
             Phone phone = LaunchApp(beforeLaunch: () => DownloadedDaysAgo(8));
@@ -332,6 +362,65 @@ namespace Countdown.Tests
             phone.Wait(500);
             Assert.DoesNotContain("Rate Us", phone.Screen());
             Assert.Equal(0, AppSettings.RateUsShownCount);
+        }
+
+        /// <summary>The photo the visible background and both rings show (they show the same one).</summary>
+        static string Background(Phone phone)
+        {
+            return phone.OnMain(() =>
+            {
+                MainPageFlyoutDetail page = MainPage(phone);
+                Image shown = new[] { "imgBackgroundImage1", "imgBackgroundImage2" }.Select(page.FindByName<Image>).Single(image => image.Opacity == 1);
+                return new[] { shown, page.FindByName<Image>("RingImage1"), page.FindByName<Image>("RingImage4") }.Select(image => ((FileImageSource)image.Source).File).Distinct().Single();
+            });
+        }
+
+        [Fact]
+        public void SlideshowShowsTheNextPhotoAtStartAndEachIntervalWhileThePageIsShown()
+        {
+            Phone phone = LaunchApp(beforeLaunch: () =>
+            {
+                AppSettings.ShowNewMainPageUI = false;
+                AppSettings.SelectedSlideshowInterval = "30 Minutes";
+            });
+            List<string> photos = AppSettings.MasterPhotoList;
+            Assert.Equal(photos[1], Background(phone));
+            Assert.Equal(photos[1], AppSettings.SelectedImage);
+
+            phone.Advance(TimeSpan.FromMinutes(29));
+            Assert.Equal(photos[1], Background(phone));
+            phone.Advance(TimeSpan.FromMinutes(1));
+            Assert.Equal(photos[2], Background(phone));
+            phone.Advance(TimeSpan.FromMinutes(30));
+            Assert.Equal(photos[3], Background(phone));
+
+            // Another page on top: the slideshow stops.
+            phone.Menu();
+            phone.Tap("Settings");
+            phone.Advance(TimeSpan.FromHours(2));
+            Assert.Equal(photos[3], AppSettings.SelectedImage);
+        }
+
+        [Fact]
+        public void MidnightRefreshesTheDaysToGoAndWaitsForTheNextMidnight()
+        {
+            Phone phone = LaunchApp(beforeLaunch: () => AppSettings.ShowNewMainPageUI = false);
+            string DaysToGo() => phone.OnMain(() => MainPage(phone).FindByName<Label>("lblDaysToGo").Text);
+            void ShowYesterday() => phone.OnMain(() => MainPage(phone).FindByName<Label>("lblDaysToGo").Text = "yesterday's");
+            string today = DaysToGo();
+            Assert.Equal(AppSettings.DaysLeft.ToString(), today);
+
+            ShowYesterday();
+            TimeSpan toMidnight = DateTime.Today.AddDays(1) - DateTime.Now;
+            phone.Advance(toMidnight - TimeSpan.FromMinutes(1));
+            Assert.Equal("yesterday's", DaysToGo());
+            phone.Advance(TimeSpan.FromMinutes(2));
+            Assert.Equal(today, DaysToGo());
+
+            // The wall clock here stays, so the next midnight is as far off as the first was.
+            ShowYesterday();
+            phone.Advance(toMidnight + TimeSpan.FromMinutes(1));
+            Assert.Equal(today, DaysToGo());
         }
     }
 }

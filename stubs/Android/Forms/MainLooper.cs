@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 
 namespace Xamarin.Forms.Platform.Android
@@ -9,9 +10,13 @@ namespace Xamarin.Forms.Platform.Android
     public static class MainLooper
     {
         private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
-        private static readonly HashSet<Timer> timers = new HashSet<Timer>();
+        private static readonly HashSet<PendingTimer> timers = new HashSet<PendingTimer>();
         private static Thread thread;
         private static int busy;
+        private static TimeSpan skipped;
+
+        /// <summary>The phone's clock for its timers: real time plus what Advance let pass.</summary>
+        private static DateTime Now => DateTime.UtcNow + skipped;
 
         /// <summary>Bumped for each fresh app: work and timers left by an earlier app are dropped.</summary>
         public static int Generation { get; private set; }
@@ -54,25 +59,57 @@ namespace Xamarin.Forms.Platform.Android
 
         public static void StartTimer(TimeSpan interval, Func<bool> callback)
         {
-            int generation = Generation;
-            Timer timer = null;
-            timer = new Timer(_ => Post(() =>
-            {
-                lock (timers)
-                {
-                    timers.Remove(timer);
-                }
-                timer.Dispose();
-                if (generation == Generation && callback())
-                {
-                    StartTimer(interval, callback);
-                }
-            }));
+            interval = interval < TimeSpan.Zero ? TimeSpan.Zero : interval;
+            var pending = new PendingTimer { Due = Now + interval, Interval = interval, Callback = callback, Generation = Generation };
+            pending.Timer = new Timer(_ => Post(pending.Fire));
             lock (timers)
             {
-                timers.Add(timer);
+                timers.Add(pending);
+                pending.Timer.Change(interval, Timeout.InfiniteTimeSpan);
             }
-            timer.Change(interval < TimeSpan.Zero ? TimeSpan.Zero : interval, Timeout.InfiniteTimeSpan);
+        }
+
+        /// <summary>Lets time pass for the timers (the wall clock stays): each timer due within the span fires on the
+        /// main loop in due order, repeating ones re-arm from their due time; the rest are due that much sooner. Called off the main thread.</summary>
+        public static void Advance(TimeSpan span)
+        {
+            DateTime end = Now + span;
+            while (true)
+            {
+                PendingTimer next;
+                lock (timers)
+                {
+                    next = timers.Where(t => t.Due <= end).OrderBy(t => t.Due).FirstOrDefault();
+                }
+                if (next == null)
+                {
+                    break;
+                }
+                skipped += next.Due > Now ? next.Due - Now : TimeSpan.Zero;
+                using (var done = new ManualResetEventSlim())
+                {
+                    queue.Add(() =>
+                    {
+                        try
+                        {
+                            next.Fire();
+                        }
+                        finally
+                        {
+                            done.Set();
+                        }
+                    });
+                    done.Wait();
+                }
+            }
+            skipped += end > Now ? end - Now : TimeSpan.Zero;
+            lock (timers)
+            {
+                foreach (PendingTimer pending in timers)
+                {
+                    pending.Timer.Change(pending.Due > Now ? pending.Due - Now : TimeSpan.Zero, Timeout.InfiniteTimeSpan);
+                }
+            }
         }
 
         /// <summary>A fresh app: drops what the previous one queued or timed.</summary>
@@ -81,9 +118,9 @@ namespace Xamarin.Forms.Platform.Android
             Generation++;
             lock (timers)
             {
-                foreach (Timer timer in timers)
+                foreach (PendingTimer pending in timers)
                 {
-                    timer.Dispose();
+                    pending.Timer.Dispose();
                 }
                 timers.Clear();
             }
@@ -115,6 +152,32 @@ namespace Xamarin.Forms.Platform.Android
                 finally
                 {
                     Interlocked.Exchange(ref busy, 0);
+                }
+            }
+        }
+
+        /// <summary>A timer and when it is due on the phone's clock; it fires once, whether its time comes or is advanced to.</summary>
+        private class PendingTimer
+        {
+            public DateTime Due;
+            public TimeSpan Interval;
+            public Func<bool> Callback;
+            public int Generation;
+            public Timer Timer;
+
+            public void Fire()
+            {
+                lock (timers)
+                {
+                    if (!timers.Remove(this))
+                    {
+                        return;
+                    }
+                }
+                Timer.Dispose();
+                if (Generation == MainLooper.Generation && Callback())
+                {
+                    StartTimer(Interval, Callback);
                 }
             }
         }

@@ -8,7 +8,7 @@ namespace Microsoft.AppCenter.Crashes
     {
         public static List<Exception> Errors { get; } = new List<Exception>();
 
-        public static void TrackError(Exception exception, IDictionary<string, string> properties = null)
+        public static void TrackError(Exception exception)
         {
             lock (Errors)
                 Errors.Add(exception);

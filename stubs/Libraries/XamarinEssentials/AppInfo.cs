@@ -13,8 +13,6 @@ namespace Xamarin.Essentials
 
         public static string PackageName => (string)manifest.Value.Attribute("package");
 
-        public static string Name => (string)manifest.Value.Element("application")?.Attribute(android + "label");
-
         public static string VersionString => (string)manifest.Value.Attribute(android + "versionName");
 
         public static string BuildString => (string)manifest.Value.Attribute(android + "versionCode");

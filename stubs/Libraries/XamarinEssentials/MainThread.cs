@@ -17,15 +17,6 @@ namespace Xamarin.Essentials
                 Device.BeginInvokeOnMainThread(action);
         }
 
-        public static Task InvokeOnMainThreadAsync(Action action)
-        {
-            return InvokeOnMainThreadAsync(() =>
-            {
-                action();
-                return Task.CompletedTask;
-            });
-        }
-
         public static Task InvokeOnMainThreadAsync(Func<Task> funcTask)
         {
             if (IsMainThread)

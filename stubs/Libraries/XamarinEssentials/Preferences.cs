@@ -13,12 +13,6 @@ namespace Xamarin.Essentials
                 return store.ContainsKey(key);
         }
 
-        public static void Remove(string key)
-        {
-            lock (store)
-                store.Remove(key);
-        }
-
         public static void Clear()
         {
             lock (store)
