@@ -16,6 +16,13 @@ namespace AndroidDevice
                 }
             }
             Phone phone = Phone.Install();
+            if (notificationNameId != null)
+            {
+                // Only an app that has started before has notifications to tap: the phone starts it once first.
+                Console.WriteLine("> launch");
+                Run(() => phone.Launch());
+                Console.WriteLine(phone.Screen());
+            }
             Console.WriteLine(notificationNameId == null ? "> launch" : "> tap notification " + notificationNameId);
             Run(() => phone.Launch(notificationNameId));
             Console.WriteLine(phone.Screen());

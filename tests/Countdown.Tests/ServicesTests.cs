@@ -36,11 +36,13 @@ namespace Countdown.Tests
             AppSettingsService.SetTimeSpan("DepartureTime", TimeSpan.FromHours(9));
             DateTime christmas = AppSettings.DepartureDate;
             Assert.Equal((12, 25), (christmas.Month, christmas.Day));
-            Assert.True(christmas > DateTime.Now && christmas <= DateTime.Now.AddDays(366));
+            // On Christmas Day itself the target is that day, not the next year's.
+            Assert.True(christmas.AddDays(1) > DateTime.Now && christmas <= DateTime.Now.AddDays(366));
             Assert.Equal(TimeSpan.Zero, AppSettings.DepartureTime);
             DateTime setDate = AppSettings.DepartureDateSetDate;
             Assert.Equal((12, 26), (setDate.Month, setDate.Day));
             Assert.True(setDate <= DateTime.Now && setDate > DateTime.Now.AddDays(-366));
+            Assert.True((christmas - setDate).Days <= 365);
 
             AppSettings.CurrentAppNameEnum = AppNameEnum.NewYearCountdown;
             Assert.Equal(new DateTime(DateTime.Now.Year, 12, 31), AppSettings.DepartureDate);

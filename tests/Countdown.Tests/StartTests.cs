@@ -21,7 +21,7 @@ namespace Countdown.Tests
             phone.Launch();
 
             var christmas = new DateTime(DateTime.Today.Year, 12, 25);
-            if (DateTime.Today >= christmas)
+            if (DateTime.Today > christmas)
             {
                 christmas = christmas.AddYears(1);
             }
@@ -46,6 +46,8 @@ namespace Countdown.Tests
         public void LaunchFromTheBetaNotificationShowsItsMessage()
         {
             Phone phone = Phone.Install();
+            // Only an app that has started before has notifications to tap.
+            phone.Launch();
             phone.Launch("BetaUpdate08032022");
 
             for (int i = 0; i < 3 && !(phone.CurrentPage is MainPageFlyoutDetail); i++)
@@ -62,6 +64,13 @@ namespace Countdown.Tests
 
             Assert.DoesNotContain("Beta Testing Needed!", phone.Screen());
             Assert.True(AppSettings.NewBetaMessageAlreadyShown);
+
+            // Shown once: the page appearing again after another page does not bring it back.
+            phone.Menu();
+            phone.Tap("Settings");
+            phone.Back();
+            phone.Wait(500);
+            Assert.DoesNotContain("Beta Testing Needed!", phone.Screen());
         }
     }
 }

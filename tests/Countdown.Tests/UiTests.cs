@@ -384,6 +384,8 @@ namespace Countdown.Tests
                 AppSettings.SelectedSlideshowInterval = "30 Minutes";
             });
             List<string> photos = AppSettings.MasterPhotoList;
+            // The first photo comes half a second after the page appears.
+            phone.WaitUntil(() => MainPage(phone).FindByName<Image>("RingImage1").Source != null);
             Assert.Equal(photos[1], Background(phone));
             Assert.Equal(photos[1], AppSettings.SelectedImage);
 
@@ -410,12 +412,21 @@ namespace Countdown.Tests
             string today = DaysToGo();
             Assert.Equal(AppSettings.DaysLeft.ToString(), today);
 
+            // The page appears again ten minutes on: still one midnight refresh, not one per appearance.
+            phone.Menu();
+            phone.Tap("Settings");
+            phone.Advance(TimeSpan.FromMinutes(10));
+            phone.Back();
+            phone.Wait(1000);
             ShowYesterday();
-            TimeSpan toMidnight = DateTime.Today.AddDays(1) - DateTime.Now;
+            TimeSpan toMidnight = DateTime.Today.AddDays(1) - DateTime.Now - TimeSpan.FromMinutes(10);
             phone.Advance(toMidnight - TimeSpan.FromMinutes(1));
             Assert.Equal("yesterday's", DaysToGo());
             phone.Advance(TimeSpan.FromMinutes(2));
             Assert.Equal(today, DaysToGo());
+            ShowYesterday();
+            phone.Advance(TimeSpan.FromMinutes(10));
+            Assert.Equal("yesterday's", DaysToGo());
 
             // The wall clock here stays, so the next midnight is as far off as the first was.
             ShowYesterday();

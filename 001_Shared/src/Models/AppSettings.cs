@@ -1177,10 +1177,10 @@ namespace Shared.Models
 
                     case AppNameEnum.ChristmasCountdown:
                         DateTime christmasDate = new DateTime(DateTime.Now.Year, 12, 25);
-                        // From midnight on December 25 the target moves to the next year's
-                        // Christmas. So on Christmas Day itself the countdown already points a
-                        // year ahead.
-                        if(DateTime.Now >= christmasDate)
+                        // From midnight on December 26 the target moves to the next year's
+                        // Christmas, so on Christmas Day itself the countdown has reached its
+                        // target, as DepartureDateSetDate's December 26 start implies.
+                        if(DateTime.Now >= christmasDate.AddDays(1))
                         {
                             christmasDate = new DateTime(DateTime.Now.Year + 1, 12, 25);
                         }

@@ -77,7 +77,7 @@ namespace Shared.Pages.MainPage
             // Platforms other than Android and iOS get no instructions.
             if (Device.RuntimePlatform == "Android")
             {
-                if (await DisplayAlert("Widget Instructions", "\r\nThe version of android on this device requires you to place widgets manually, please follow the steps below.\r\nGetAppFeatureToggles\r\n" +
+                if (await DisplayAlert("Widget Instructions", "\r\nThe version of android on this device requires you to place widgets manually, please follow the steps below.\r\n\r\n" +
                                                               "1. Open the widget selector on your device (for most devices this can be done by long pressing on an empty spot on your home screen)" +
                                                               "\r\n\r\n" + "2. Find Widget by name" + "\r\n    \"" + "Disney Countdown" + "\"\r\n            or \r\n\"" + "Countdown To The Mouse" + "\""
                                                               + "\r\n\r\n3. Press and hold down on widget and move it to an open place on your home screen and release your finger." +

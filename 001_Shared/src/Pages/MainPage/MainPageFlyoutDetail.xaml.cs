@@ -28,6 +28,7 @@ namespace Shared.Pages.MainPage
         private bool _betweenConstructorAndOnAppearing;
         private bool FirstTimeUserPopUpOpen = false;
         StoppableTimerService slideshowTimer;
+        bool _midnightUpdateScheduled;
 
         public DatePicker BridgedDatePicker;
         public TimePicker BridgedTimePicker;
@@ -76,7 +77,7 @@ namespace Shared.Pages.MainPage
                 }
                 if (!string.IsNullOrWhiteSpace(CameFromNotificationTitle))
                 {
-                    if (CameFromNotificationTitle.Contains("Beta") || AppSettings.JoinedBeta && AppSettings.NewBetaMessageAlreadyShown == false)
+                    if ((CameFromNotificationTitle.Contains("Beta") || AppSettings.JoinedBeta) && AppSettings.NewBetaMessageAlreadyShown == false)
                     {
                         AppSettings.ShowNewMainPageUI = true;
                         ShowOrHideNewMainPageUI(true);
@@ -454,9 +455,15 @@ namespace Shared.Pages.MainPage
             // Schedules a one-shot timer for the next local midnight. For example, at 22:30 the
             // interval is DateTime.Today.AddDays(1) minus now, which is 1 h 30 min. Returning
             // false ends this timer, and the call above it schedules a fresh interval from the new
-            // time, so each day is measured anew.
+            // time, so each day is measured anew. One timer is kept however often the page appears.
+            if (_midnightUpdateScheduled)
+            {
+                return;
+            }
+            _midnightUpdateScheduled = true;
             Xamarin.Forms.Device.StartTimer(DateTime.Today.AddDays(1) - DateTime.Now, () =>
             {
+                _midnightUpdateScheduled = false;
                 UpdateMainPageLabels();
                 UpdateUIAtMidnight();
                 return false;

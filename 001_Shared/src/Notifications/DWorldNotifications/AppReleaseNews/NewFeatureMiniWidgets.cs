@@ -4,8 +4,7 @@ using Shared.Enums;
 namespace Shared.Notifications.DWorldNotifications.AppReleaseNews
 {
     /// <summary>
-    /// Mini-widget announcement. Name differs from MessageTitle here, so code that shows Name and
-    /// code that shows MessageTitle display different text.
+    /// Mini-widget announcement.
     /// </summary>
     public class NewFeatureMiniWidgets : NotificationBase
     {
@@ -14,7 +13,7 @@ namespace Shared.Notifications.DWorldNotifications.AppReleaseNews
         public override string NotificationDetailsLastUpdated => "NewFeatureMiniWidgets";
         public override NotificationOwnerEnum NotificationOwner => NotificationOwnerEnum.Both;
         public override NotificationTypeEnum NotificationType => NotificationTypeEnum.AppReleaseNews;
-        public override string Name => "Disney Trivia Anyone?";
+        public override string Name => "Sharable Mini Widgets! New Feature!";
         public override bool DaysBeforeIsCalculated => false;
         /// <summary>
         /// Derived from CalculateDaysAfterDateSet(3); changing the argument moves this message
