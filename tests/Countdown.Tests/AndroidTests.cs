@@ -71,6 +71,13 @@ namespace Countdown.Tests
             Assert.StartsWith(TestUnitPrefix, Assert.Single(MobileAds.Requests));
             var renderer = (AdBanner_DroidInAppTrivia)FormsAppCompatActivity.Current.Renderers[banner];
             Assert.Equal(AdSize.Banner, Assert.IsType<AdView>(renderer.Control).AdSize);
+
+            // Offline the test unit fails too: it is asked once per tier, then no more.
+            MobileAds.Requests.Clear();
+            MobileAds.Offline = true;
+            phone.OnMain(() => phone.CurrentPage.Navigation.PushAsync(new ContentPage { Content = new AdBannerTrivia() }));
+            phone.Wait(1000);
+            Assert.Equal(Enumerable.Repeat(TestUnitPrefix + "6300978111", 3), MobileAds.Requests.ToArray());
         }
 
         [Fact]
@@ -100,22 +107,30 @@ namespace Countdown.Tests
                 interstitial?.InitializeInterstitialAd(adType);
             };
             Func<bool> isLoaded = () => rewarded?.IsLoaded ?? interstitial.IsLoaded;
+            Func<Task<bool>> start = () => rewarded?.StartRewardedVideoAd() ?? interstitial.StartInterstitialAd();
             int failures = Analytics.Events.Count(e => e.Key == "Ad Failed To Load");
 
             phone.OnMain(initialize);
             phone.WaitUntil(() => Analytics.Events.Count(e => e.Key == "Ad Failed To Load") == failures + 1);
             Assert.Equal(3, MobileAds.Requests.Count);
             Assert.False(isLoaded());
+            // No ad to show: no reward.
+            Assert.False(await phone.OnMain(start));
 
             AppSettings.AdTestMode = true;
             phone.OnMain(initialize);
             phone.WaitUntil(isLoaded);
-            Task<bool> shown = phone.OnMain(() => rewarded?.StartRewardedVideoAd() ?? interstitial.StartInterstitialAd());
+            Task<bool> shown = phone.OnMain(start);
             phone.WaitUntil(() => shown.IsCompleted);
             Assert.True(await shown);
             // The next ad is loaded once this one closes.
             phone.WaitUntil(isLoaded);
             Assert.Equal(5, MobileAds.Requests.Count);
+
+            // Shown, and the next one fails offline: the earlier reward is not given again.
+            Assert.True(await phone.OnMain(() => { MobileAds.Offline = true; return start(); }));
+            phone.WaitUntil(() => Analytics.Events.Count(e => e.Key == "Ad Failed To Load") == failures + 2);
+            Assert.False(await phone.OnMain(start));
         }
 
         [Fact]

@@ -88,9 +88,11 @@ namespace SharedAndroid.Renderers
                 }
 
                 // Debugger, test-mode setting or pre-launch test device all get the test unit and
-                // skip the tier flags, so a failed test load falls through to Medium, then All.
+                // set the tier's flag, so a failed test load falls through to Medium, then All, and stops.
                 if (System.Diagnostics.Debugger.IsAttached || AppSettings.AdTestMode || IsGooglePreLaunchTestEnvironment()) //THIS IS FOR TESTING ONLY!!
                 {
+                    triedMediumAds |= adPayType == AdPayTypeEnum.Medium;
+                    triedAllAds |= adPayType == AdPayTypeEnum.All;
                     LoadTestBannerAd();
                 }
                 else

@@ -55,6 +55,9 @@ namespace SharedAndroid.Renderers
 
                 if (Debugger.IsAttached || AppSettings.AdTestMode || IsGooglePreLaunchTestEnvironment()) //THIS IS FOR TESTING ONLY!!
                 {
+                    // A failed test ad ends the fallback: no live unit is asked for while testing.
+                    triedMediumAds = true;
+                    triedAllAds = true;
                     this.rewardedVideoAd.LoadAd("ca-app-pub-3940256099942544/1033173712", new AdRequest.Builder().AddTestDevice("YOUR_TEST_DEVICE_ID").Build()); //THIS IS FOR TESTING ONLY!!
                 }
                 else
@@ -129,12 +132,16 @@ namespace SharedAndroid.Renderers
         public Task<bool> StartInterstitialAd()
         {
             this.earnedReward = false;
-            // tcs is created only when an ad is ready; otherwise the previous task is returned,
-            // which may be completed or null.
+            // tcs is created only when an ad is ready; otherwise nothing is shown and the answer is
+            // false at once.
             if (this.rewardedVideoAd.IsLoaded)
             {
                 tcs = new TaskCompletionSource<bool>();
                 this.rewardedVideoAd.Show();
+            }
+            else
+            {
+                return Task.FromResult(false);
             }
 
             //Wait for the ad to be completed

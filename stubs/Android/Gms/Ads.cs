@@ -13,6 +13,9 @@ namespace Android.Gms.Ads
         /// <summary>Every ad unit requested on this phone, oldest first.</summary>
         public static List<string> Requests { get; } = new List<string>();
 
+        /// <summary>The phone has no network: every request fails with a network error.</summary>
+        public static bool Offline { get; set; }
+
         /// <summary>One rewarded-video instance for the whole app, as the SDK gives.</summary>
         public static IRewardedVideoAd GetRewardedVideoAdInstance(Context context) => rewardedVideoAd;
 
@@ -20,12 +23,13 @@ namespace Android.Gms.Ads
         {
             rewardedVideoAd = new RewardedVideoAd();
             Requests.Clear();
+            Offline = false;
         }
 
-        /// <summary>Asks the network for a unit; the answer comes later on the UI thread: loaded, or no fill (a request with no unit is invalid).</summary>
+        /// <summary>Asks the network for a unit; the answer comes later on the UI thread: loaded, or no fill (a request with no unit is invalid, one offline a network error).</summary>
         internal static void Request(string adUnitId, Action loaded, Action<int> failed)
         {
-            bool fills = adUnitId != null && adUnitId.StartsWith("ca-app-pub-3940256099942544/", StringComparison.Ordinal);
+            bool fills = !Offline && adUnitId != null && adUnitId.StartsWith("ca-app-pub-3940256099942544/", StringComparison.Ordinal);
             Requests.Add(adUnitId);
             Console.WriteLine("[phone] ad " + adUnitId + (fills ? " loaded" : " no fill"));
             Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
@@ -36,7 +40,7 @@ namespace Android.Gms.Ads
                 }
                 else
                 {
-                    failed(string.IsNullOrEmpty(adUnitId) ? AdRequest.ErrorCodeInvalidRequest : AdRequest.ErrorCodeNoFill);
+                    failed(Offline ? AdRequest.ErrorCodeNetworkError : string.IsNullOrEmpty(adUnitId) ? AdRequest.ErrorCodeInvalidRequest : AdRequest.ErrorCodeNoFill);
                 }
             });
         }
