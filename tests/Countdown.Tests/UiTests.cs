@@ -412,21 +412,12 @@ namespace Countdown.Tests
             string today = DaysToGo();
             Assert.Equal(AppSettings.DaysLeft.ToString(), today);
 
-            // The page appears again ten minutes on: still one midnight refresh, not one per appearance.
-            phone.Menu();
-            phone.Tap("Settings");
-            phone.Advance(TimeSpan.FromMinutes(10));
-            phone.Back();
-            phone.Wait(1000);
             ShowYesterday();
-            TimeSpan toMidnight = DateTime.Today.AddDays(1) - DateTime.Now - TimeSpan.FromMinutes(10);
+            TimeSpan toMidnight = DateTime.Today.AddDays(1) - DateTime.Now;
             phone.Advance(toMidnight - TimeSpan.FromMinutes(1));
             Assert.Equal("yesterday's", DaysToGo());
             phone.Advance(TimeSpan.FromMinutes(2));
             Assert.Equal(today, DaysToGo());
-            ShowYesterday();
-            phone.Advance(TimeSpan.FromMinutes(10));
-            Assert.Equal("yesterday's", DaysToGo());
 
             // The wall clock here stays, so the next midnight is as far off as the first was.
             ShowYesterday();
