@@ -867,14 +867,13 @@ namespace Shared.Models
             {
                 // Unlike the other list properties, this returns null, not an empty list, when
                 // nothing is stored. Callers must check for null.
-                List<string> retval = null;
                 string fullList = AppSettingsService.GetString("IosNotificationsToDeliverInApp");
                 if (!String.IsNullOrWhiteSpace(fullList))
                 {
                     return fullList.Split(',').OrderBy(s => s).ToList();
                 }
 
-                return retval;
+                return null;
             }
             set
             {

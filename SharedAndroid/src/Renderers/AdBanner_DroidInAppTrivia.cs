@@ -30,7 +30,7 @@ namespace SharedAndroid.Renderers
         private bool triedMediumAds;
         private bool triedAllAds;
 
-        public AdBanner_DroidInAppTrivia(Context _context) : base(_context)
+        public AdBanner_DroidInAppTrivia(Context context) : base(context)
         {
 
         }
@@ -60,9 +60,9 @@ namespace SharedAndroid.Renderers
                 this.adView = new AdView(this.Context);
                 this.adView.AdListener = new MyAdListenerInAppTrivia(this);
 
-                AdBannerTrivia page = (AdBannerTrivia)this.Element;
+                AdBannerTrivia adBanner = (AdBannerTrivia)this.Element;
 
-                switch (page.AdBannerSize)
+                switch (adBanner.AdBannerSize)
                 {
                     case AdBannerSizesEnum.Banner:
                         this.adView.AdSize = AdSize.Banner;
@@ -111,7 +111,7 @@ namespace SharedAndroid.Renderers
                             break;
                     }
 
-                    string adId = AdIdService.GetBannerAdId(page.AdBannerType, adPayType);
+                    string adId = AdIdService.GetBannerAdId(adBanner.AdBannerType, adPayType);
                     AdRequest.Builder builder = new AdRequest.Builder();
                     this.adView.AdUnitId = adId;
                     this.adView.LoadAd(builder.Build());

@@ -152,7 +152,6 @@ namespace SharedAndroid.Renderers
         public void OnRewarded(IRewardItem reward)
         {
             earnedReward = true;
-            int amount = reward.Amount;
         }
 
         /// <summary>
@@ -249,23 +248,23 @@ namespace SharedAndroid.Renderers
     /// </summary>
     public class MyBannerAdListener : AdListener
     {
-        private AdBanner_DroidInAppTrivia that;
+        private AdBanner_DroidInAppTrivia bannerRenderer;
 
-        public MyBannerAdListener(AdBanner_DroidInAppTrivia t)
+        public MyBannerAdListener(AdBanner_DroidInAppTrivia renderer)
         {
-            that = t;
+            bannerRenderer = renderer;
         }
 
         public override void OnAdLoaded()
         {
             base.OnAdLoaded();
-            that.OnBannerAdLoaded();
+            bannerRenderer.OnBannerAdLoaded();
         }
 
         public override void OnAdFailedToLoad(int p0)
         {
             base.OnAdFailedToLoad(p0);
-            that.OnBannerAdFailedToLoad(p0);
+            bannerRenderer.OnBannerAdFailedToLoad(p0);
         }
 
         public override void OnAdClosed()

@@ -7,24 +7,24 @@ namespace SharedAndroid.Renderers
     /// </summary>
     public class MyAdListenerInAppTrivia : AdListener
     {
-        private AdBanner_DroidInAppTrivia that;
+        private AdBanner_DroidInAppTrivia bannerRenderer;
 
-        public MyAdListenerInAppTrivia(AdBanner_DroidInAppTrivia t)
+        public MyAdListenerInAppTrivia(AdBanner_DroidInAppTrivia renderer)
         {
-            that = t;
+            bannerRenderer = renderer;
         }
 
         public override void OnAdLoaded()
         {
             base.OnAdLoaded();
             // Clears the renderer's fallback flags after a successful load.
-            that.OnBannerAdLoaded();
+            bannerRenderer.OnBannerAdLoaded();
         }
 
         public override void OnAdFailedToLoad(int p0)
         {
             base.OnAdFailedToLoad(p0);
-            that.OnBannerAdFailedToLoad(p0);
+            bannerRenderer.OnBannerAdFailedToLoad(p0);
         }
 
         public override void OnAdClosed()

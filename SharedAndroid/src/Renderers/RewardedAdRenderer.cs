@@ -127,7 +127,6 @@ namespace SharedAndroid.Renderers
         public void OnRewarded(IRewardItem reward)
         {
             earnedReward = true;
-            int amount = reward.Amount;
         }
 
         public void OnRewardedVideoAdClosed()

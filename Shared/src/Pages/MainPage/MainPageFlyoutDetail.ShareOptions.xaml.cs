@@ -15,12 +15,11 @@ namespace Shared.Pages.MainPage
         /// </summary>
         private async void btnShare_Clicked(object sender, EventArgs e)
         {
-            List<string> Choices = new List<string>() { "Share App Download Link", "Share Mini Widget" };
+            List<string> choices = new List<string>() { "Share App Download Link", "Share Mini Widget" };
 
-            string response = string.Empty;
-            response = await PopUpService.OptionsCancel(this.Content as AbsoluteLayout, "Share Options", Choices);
+            string response = await PopUpService.OptionsCancel(this.Content as AbsoluteLayout, "Share Options", choices);
             // Matching is on the exact display strings, so each case label must stay identical to
-            // its text in Choices; a cancel or any other reply matches no case and does nothing.
+            // its text in choices; a cancel or any other reply matches no case and does nothing.
             switch (response)
             {
                 case "Share App Download Link":
@@ -44,8 +43,7 @@ namespace Shared.Pages.MainPage
                     }
                 case "Share Screenshot Of Home Page":
                     {
-                        string file = "";
-                        file = await ScreenshotActiveMiniWidgetAndSave(null, null);
+                        string file = await ScreenshotActiveMiniWidgetAndSave(null, null);
                         var message = new ShareFileRequest
                         {
                             File = new ShareFile(file)

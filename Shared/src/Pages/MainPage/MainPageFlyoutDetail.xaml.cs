@@ -170,43 +170,43 @@ namespace Shared.Pages.MainPage
             {
                 if (!AppSettings.FullApp && AppSettings.IsAndroid)
                 {
-                    var hamburgerMenuItems = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault()
+                    var hamburgerMenuItemBeta = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault()
                                              .Where(f => f.HambergerMenuID == HambergerMenuEnum.UnlockPremiumForFreeBeta).FirstOrDefault();
-                    if (hamburgerMenuItems != null)
+                    if (hamburgerMenuItemBeta != null)
                     {
-                        hamburgerMenuItems.MenuItemIsVisable = AppSettings.AppFeatureToggles.ShowGetAppForFreeBETA;
+                        hamburgerMenuItemBeta.MenuItemIsVisable = AppSettings.AppFeatureToggles.ShowGetAppForFreeBETA;
                     }
-                    var hamburgerMenuItemsShare = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault()
+                    var hamburgerMenuItemShare = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault()
                                              .Where(f => f.HambergerMenuID == HambergerMenuEnum.UnlockPremiumForFreeShare).FirstOrDefault();
-                    if (hamburgerMenuItemsShare != null)
+                    if (hamburgerMenuItemShare != null)
                     {
-                        hamburgerMenuItemsShare.MenuItemIsVisable = AppSettings.AppFeatureToggles.ShowGetAppForFreeSHARE;
+                        hamburgerMenuItemShare.MenuItemIsVisable = AppSettings.AppFeatureToggles.ShowGetAppForFreeSHARE;
                     }
-                    var hamburgerMenuItemsInstagram = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault()
+                    var hamburgerMenuItemInstagram = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault()
                                              .Where(f => f.HambergerMenuID == HambergerMenuEnum.UnlockPremiumInstagramFollow).FirstOrDefault();
-                    if (hamburgerMenuItemsInstagram != null)
+                    if (hamburgerMenuItemInstagram != null)
                     {
-                        hamburgerMenuItemsInstagram.MenuItemIsVisable = AppSettings.AppFeatureToggles.ShowGetAppForFreeInstagram;
+                        hamburgerMenuItemInstagram.MenuItemIsVisable = AppSettings.AppFeatureToggles.ShowGetAppForFreeInstagram;
                     }
-                    var hamburgerMenuItemsYouTube = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault()
+                    var hamburgerMenuItemYouTube = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault()
                                              .Where(f => f.HambergerMenuID == HambergerMenuEnum.UnlockPremiumYouTubeSubscribe).FirstOrDefault();
-                    if (hamburgerMenuItemsYouTube != null)
+                    if (hamburgerMenuItemYouTube != null)
                     {
-                        hamburgerMenuItemsYouTube.MenuItemIsVisable = AppSettings.AppFeatureToggles.ShowGetAppForFreeYouTube;
+                        hamburgerMenuItemYouTube.MenuItemIsVisable = AppSettings.AppFeatureToggles.ShowGetAppForFreeYouTube;
                     }
                     // When none of the unlock items shows, the last group of the menu is removed.
                     // ItemsSource is a List<T>, which raises no change notifications, so it is set
                     // to null and then back to make the ListView rebind.
-                    if ((AppSettings.AppFeatureToggles.ShowGetAppForFreeBETA == false || hamburgerMenuItems == null || hamburgerMenuItems.MenuItemIsVisable == false)
-                        && (AppSettings.AppFeatureToggles.ShowGetAppForFreeSHARE == false || hamburgerMenuItemsShare == null || hamburgerMenuItemsShare.MenuItemIsVisable == false)
-                        && (AppSettings.AppFeatureToggles.ShowGetAppForFreeInstagram == false || hamburgerMenuItemsInstagram == null || hamburgerMenuItemsInstagram.MenuItemIsVisable == false)
+                    if ((AppSettings.AppFeatureToggles.ShowGetAppForFreeBETA == false || hamburgerMenuItemBeta == null || hamburgerMenuItemBeta.MenuItemIsVisable == false)
+                        && (AppSettings.AppFeatureToggles.ShowGetAppForFreeSHARE == false || hamburgerMenuItemShare == null || hamburgerMenuItemShare.MenuItemIsVisable == false)
+                        && (AppSettings.AppFeatureToggles.ShowGetAppForFreeInstagram == false || hamburgerMenuItemInstagram == null || hamburgerMenuItemInstagram.MenuItemIsVisable == false)
                         && (AppSettings.AppFeatureToggles.ShowGetAppForFreeYouTube == false
-                        || hamburgerMenuItemsYouTube == null || hamburgerMenuItemsYouTube.MenuItemIsVisable == false))
+                        || hamburgerMenuItemYouTube == null || hamburgerMenuItemYouTube.MenuItemIsVisable == false))
                     {
                         (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).Remove((HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>).LastOrDefault());
-                        var _mMenuItemsLocalRefresh = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>);
+                        var menuGroups = (HamburgerMenuListView.ItemsSource as List<HamburgerMenuItemListModel>);
                         HamburgerMenuListView.ItemsSource = null;
-                        HamburgerMenuListView.ItemsSource = _mMenuItemsLocalRefresh;
+                        HamburgerMenuListView.ItemsSource = menuGroups;
                     }
                 }
                 if (AppSettings.RateUsAnswered == false
@@ -318,15 +318,15 @@ namespace Shared.Pages.MainPage
             // before touching the images.
             await MainThread.InvokeOnMainThreadAsync(async () =>
             {
-                string NextPhotoForSlideshow = AppSettingsService.GetNextPhotoForSlideshow();
+                string nextPhotoForSlideshow = AppSettingsService.GetNextPhotoForSlideshow();
                 // Two stacked images cross-fade. The hidden one, at opacity 0, gets the new photo
                 // and fades in over 500 ms while the visible one fades out. Both ring images take
                 // the same photo.
                 if (imgBackgroundImage1.Opacity != 0)
                 {
-                    imgBackgroundImage2.Source = NextPhotoForSlideshow;
-                    RingImage1.Source = NextPhotoForSlideshow;
-                    RingImage4.Source = NextPhotoForSlideshow;
+                    imgBackgroundImage2.Source = nextPhotoForSlideshow;
+                    RingImage1.Source = nextPhotoForSlideshow;
+                    RingImage4.Source = nextPhotoForSlideshow;
                     await Task.WhenAll(
                        imgBackgroundImage1.FadeTo(0, 500),
                        imgBackgroundImage2.FadeTo(1, 500)
@@ -337,9 +337,9 @@ namespace Shared.Pages.MainPage
                 }
                 else
                 {
-                    imgBackgroundImage1.Source = NextPhotoForSlideshow;
-                    RingImage1.Source = NextPhotoForSlideshow;
-                    RingImage4.Source = NextPhotoForSlideshow;
+                    imgBackgroundImage1.Source = nextPhotoForSlideshow;
+                    RingImage1.Source = nextPhotoForSlideshow;
+                    RingImage4.Source = nextPhotoForSlideshow;
                     await Task.WhenAll(
                       imgBackgroundImage2.FadeTo(0, 500),
                       imgBackgroundImage1.FadeTo(1, 500)
@@ -363,13 +363,13 @@ namespace Shared.Pages.MainPage
             else
             {
                 lblIOSNotificationError.IsVisible = true;
-                bool answer3 = await PopUpService.GeneralOkCancel(Content as AbsoluteLayout,
+                bool answer = await PopUpService.GeneralOkCancel(Content as AbsoluteLayout,
                     "Required!",
                     $"{AppSettings.CurrentAppNameText} needs permission to send you notifications in order to function correctly. In the Settings screen please select Notifications and select \"Allow Notifications\".",
                     "Continue To Settings Screen",
                     "Continue Blocking Notifications",
                     StackOrientation.Vertical);
-                if (answer3 == true)
+                if (answer == true)
                 {
                     DependencyService.Get<INotificationHelper>().GetNotificationPermissionsDependency();
                 }
