@@ -196,10 +196,10 @@ namespace Countdown.Tests
             phone.Set(int.Parse(picker.Groups[1].Value), date.ToString("yyyy-MM-dd"));
 
             Assert.Equal(date, AppSettings.DepartureDate);
+            phone.WaitUntil(() => phone.Screen().Contains("99 Days"));
             string screen = phone.Screen();
             Assert.DoesNotContain("-- menu --", screen);
             Assert.Equal("100", phone.OnMain(() => MainPage(phone).FindByName<Label>("lblDaysToGo").Text));
-            Assert.Contains("99 Days", screen);
             Assert.Matches(@"-- popup --\s+Sent Notifications", screen);
         }
 
